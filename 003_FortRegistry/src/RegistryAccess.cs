@@ -123,6 +123,26 @@ namespace FortRegistry
 		}
 		
 		/// <summary>
+		/// This method is used to start the clipboard monitor with the user's session, or to stop that.
+		/// </summary>
+		/// <param name="enable">true registers the executable, false removes it</param>
+		/// <param name="executable">Full path to ClipboardMonitor.exe</param>
+		public static void EnableClipboardMonitor(bool enable, string executable)
+		{
+			RegistryKey runKey = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
+			if (enable)
+			{
+				runKey.SetValue("ClipboardMonitor", executable);
+			}
+			else
+			{
+				runKey.DeleteValue("ClipboardMonitor", false);
+			}
+
+			runKey.Close();
+		}
+
+		/// <summary>
 		/// This method is used to save the license code into HKEY_CURRENT_USER.
 		/// Note, Licensing is provisory.
 		/// </summary>
