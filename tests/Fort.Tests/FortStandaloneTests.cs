@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
@@ -19,8 +20,10 @@ namespace Fort.Tests
             string script = Path.GetTempFileName();
             string marker = script + ".ran";
             File.WriteAllText(script, "#!/bin/sh\necho ran > '" + marker + "'\n");
-            using (System.Diagnostics.Process.Start("chmod", "+x " + script)) { }
-            Thread.Sleep(500);
+            using (Process chmod = Process.Start("chmod", "+x " + script))
+            {
+                chmod.WaitForExit();
+            }
 
             using (new RegistrySnapshot())
             {

@@ -21,7 +21,18 @@ namespace Fort.Tests
         {
             Put(Registry.CurrentUser, FortKey, _user);
             Put(Registry.LocalMachine, FortKey, _machine);
-            Put(Registry.CurrentUser, RunKey, new Dictionary<string, object> { { "ClipboardMonitor", _run } });
+
+            RegistryKey run = Registry.CurrentUser.CreateSubKey(RunKey);
+            if (_run == null)
+            {
+                run.DeleteValue("ClipboardMonitor", false);
+            }
+            else
+            {
+                run.SetValue("ClipboardMonitor", _run);
+            }
+
+            run.Close();
         }
 
         static Dictionary<string, object> Take(RegistryKey hive, string name)
@@ -45,11 +56,7 @@ namespace Fort.Tests
 
         static void Put(RegistryKey hive, string name, Dictionary<string, object> values)
         {
-            if (name != RunKey)
-            {
-                hive.DeleteSubKeyTree(name, false);
-            }
-
+            hive.DeleteSubKeyTree(name, false);
             if (values == null)
             {
                 return;
@@ -58,14 +65,7 @@ namespace Fort.Tests
             RegistryKey key = hive.CreateSubKey(name);
             foreach (KeyValuePair<string, object> value in values)
             {
-                if (value.Value == null)
-                {
-                    key.DeleteValue(value.Key, false);
-                }
-                else
-                {
-                    key.SetValue(value.Key, value.Value);
-                }
+                key.SetValue(value.Key, value.Value);
             }
 
             key.Close();
