@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using FortLanguage;
 using FortRegistry;
@@ -64,11 +63,10 @@ namespace Fort.Tests
             get { return Path.Combine(_folder, "Settings.xml"); }
         }
 
-        SettingsDialog Open()
+        void Open()
         {
             _dialog?.Dispose();
             Assert.Empty(Modal.Close(() => _dialog = new SettingsDialog(_translator, _caller, Properties.Load(SettingsFile), _caller)));
-            return _dialog;
         }
 
         T Find<T>(string name) where T : Control
