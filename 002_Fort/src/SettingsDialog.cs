@@ -204,7 +204,7 @@ namespace Fort
 
             labelAutoEncryptInterval.Text = _translator.GetTranslation(RegistryAccess.GetCurrentLanguageName(), "Interval (minutes)");
 
-            this.Text = _translator.GetTranslation(RegistryAccess.GetCurrentLanguageName(), this.Text);
+            this.Text = _translator.GetTranslation(RegistryAccess.GetCurrentLanguageName(), "Settings");
 
             label2.Text = _translator.GetTranslation(RegistryAccess.GetCurrentLanguageName(), "Virtual keyboard:");
 
@@ -342,10 +342,13 @@ namespace Fort
                 {
                 }
             }
-            else if (IsClipboardMonitorRunning() == true)
+            else
             {
-                // Only the first process with that name is killed.
-                Process.GetProcessesByName("ClipboardMonitor")[0].Kill();
+                if (IsClipboardMonitorRunning() == true)
+                {
+                    // Only the first process with that name is killed.
+                    Process.GetProcessesByName("ClipboardMonitor")[0].Kill();
+                }
 
                 RegistryAccess.EnableClipboardMonitor(false, null);
             }
@@ -409,15 +412,15 @@ namespace Fort
                 try
                 {
                     // If the encrypted form (path plus the encrypted extension) exists, it is
-                    // copied and the old file is kept. Otherwise the plain file is copied and the
-                    // original is deleted. File.Copy throws if the target exists, and the catch
-                    // then leaves the stored path unchanged.
+                    // copied and the old file is kept. Otherwise the plain file, where there is
+                    // one yet, is copied and the original is deleted. File.Copy throws if the
+                    // target exists, and the catch then leaves the stored path unchanged.
                     if(File.Exists(_props.PasswordStoragePath + FortMachineConstants.ENCRYPTED_FILE_EXTENSION) == true)
                     {
                         File.Copy(_props.PasswordStoragePath + FortMachineConstants.ENCRYPTED_FILE_EXTENSION,
                             dlg.FileName + FortMachineConstants.ENCRYPTED_FILE_EXTENSION);
                     }
-                    else
+                    else if(File.Exists(_props.PasswordStoragePath) == true)
                     {
                         string path = _props.PasswordStoragePath;
 

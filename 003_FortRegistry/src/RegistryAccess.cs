@@ -20,12 +20,17 @@ namespace FortRegistry
 		/// <param name="appPath">Application Path</param>
 		private static void InitializeKeys(string appPath)
 		{
-			if (Registry.CurrentUser.OpenSubKey(@"Software\FortCryptoextension", true) == null)
+			RegistryKey userKey = Registry.CurrentUser.OpenSubKey(@"Software\FortCryptoextension", true);
+			if (userKey == null)
 			{
 				RegistryKey fortKey = Registry.CurrentUser.CreateSubKey(@"Software\FortCryptoExtension");
 				fortKey.SetValue("LangPath", appPath);
 				fortKey.SetValue("Language", "English");
 				fortKey.Close();
+			}
+			else
+			{
+				userKey.Close();
 			}
 		}
 				

@@ -205,14 +205,17 @@ namespace Fort.Tests
             string second = Path.Combine(_folder, "second.json");
             string third = Path.Combine(_folder, "third.json");
             Properties stored = Properties.Load(SettingsFile);
-            stored.PasswordStoragePath = first;
+            stored.PasswordStoragePath = Path.Combine(_folder, "none.json");
             stored.Save();
-            File.WriteAllText(first, "{}");
             Open();
             _dialog.Show();
             _dialog.SetActiveTabpage(_dialog.GetPasswordManagerTabPage());
             Button select = Find<Button>("buttonSelectPasswordStorage");
 
+            Assert.Single(Modal.Answer(select.PerformClick, form => { if (form.Text == "Fort") form.Close(); else Modal.ChooseFile(form, first); }));
+            Assert.Equal(first, Find<TextBox>("textBoxPasswordStorage").Text);
+
+            File.WriteAllText(first, "{}");
             Modal.Answer(select.PerformClick, dialog => Modal.ChooseFile(dialog, second));
             Assert.False(File.Exists(first));
             Assert.Equal("{}", File.ReadAllText(second));
@@ -228,10 +231,12 @@ namespace Fort.Tests
         [Fact]
         public void AFailedCopyShowsAnErrorAndKeepsThePasswordStorage()
         {
-            string storage = Path.Combine(_folder, "missing.json");
+            string storage = Path.Combine(_folder, "storage.json");
             Properties stored = Properties.Load(SettingsFile);
             stored.PasswordStoragePath = storage;
             stored.Save();
+            File.WriteAllText(storage + ".fort", "{}");
+            File.WriteAllText(Path.Combine(_folder, "moved.json.fort"), "");
             Open();
             _dialog.Show();
             _dialog.SetActiveTabpage(_dialog.GetPasswordManagerTabPage());
