@@ -41,14 +41,14 @@ namespace FortRegistry
 		{
 			get // Default case read only
 			{
-				RegistryKey forEasKey = Registry.LocalMachine.OpenSubKey(@"Software\FortCryptoextension",false);
-				if (forEasKey == null)
+				RegistryKey localMachineKey = Registry.LocalMachine.OpenSubKey(@"Software\FortCryptoextension",false);
+				if (localMachineKey == null)
 				{
 					return true; // No local machine key, so the application is a portable version
 				}
 				else
 				{
-					forEasKey.Close();
+					localMachineKey.Close();
 					return false;
 				}
 			}
@@ -76,16 +76,16 @@ namespace FortRegistry
 			InitializeKeys(appPath);
 		
 			string langPath = string.Empty;
-			RegistryKey roboKey = Registry.CurrentUser.OpenSubKey(@"Software\FortCryptoextension");
-			if (roboKey != null)
+			RegistryKey userKey = Registry.CurrentUser.OpenSubKey(@"Software\FortCryptoextension");
+			if (userKey != null)
 			{
-				object langTemp = roboKey.GetValue("LangPath");
+				object langTemp = userKey.GetValue("LangPath");
 				if (langTemp != null)
 				{
 					langPath = (string)langTemp + @"\";
 				}
 				
-				roboKey.Close();
+				userKey.Close();
 			}
 				
 			return langPath;
@@ -97,11 +97,11 @@ namespace FortRegistry
 		/// <param name="languageName">Language name</param>
 		public static void SetCurrentLanguageName(string languageName)
 		{
-			RegistryKey localMachineKey = Registry.CurrentUser.OpenSubKey(@"Software\FortCryptoextension", true);			
-			if (localMachineKey != null)
+			RegistryKey userKey = Registry.CurrentUser.OpenSubKey(@"Software\FortCryptoextension", true);			
+			if (userKey != null)
 			{
-				localMachineKey.SetValue("Language",languageName);
-				localMachineKey.Close();
+				userKey.SetValue("Language",languageName);
+				userKey.Close();
 			}
 		}
 		
@@ -112,16 +112,16 @@ namespace FortRegistry
 		{
 			string language = string.Empty;
 			
-			RegistryKey roboKey = Registry.CurrentUser.OpenSubKey(@"Software\FortCryptoextension");
-			if (roboKey != null)
+			RegistryKey userKey = Registry.CurrentUser.OpenSubKey(@"Software\FortCryptoextension");
+			if (userKey != null)
 			{
-				object languageTemp = roboKey.GetValue("Language");
+				object languageTemp = userKey.GetValue("Language");
 				if (languageTemp != null)
 				{
 					language = (string)languageTemp;
 				}
 				
-				roboKey.Close();
+				userKey.Close();
 			}
 			
 			return language;
