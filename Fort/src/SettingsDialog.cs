@@ -422,11 +422,9 @@ namespace Fort
                     }
                     else if(File.Exists(_props.PasswordStoragePath) == true)
                     {
-                        string path = _props.PasswordStoragePath;
-
                         File.Copy(_props.PasswordStoragePath, dlg.FileName);
 
-                        File.Delete(path);
+                        File.Delete(_props.PasswordStoragePath);
                     }
 
                     // The path and text box are updated only after the copy has succeeded.
